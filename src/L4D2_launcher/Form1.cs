@@ -12,6 +12,24 @@ namespace L4D2_lan
     /// </summary>
     public partial class Form1 : System.Windows.Forms.Form
     {
+        //dossier du jeu, fichier config et textes de la langue
+        private string chemin;
+        private string ficlang = "config.txt";
+        private string[] tab = new string[540];
+
+        public Form1()
+        {
+            InitializeComponent();
+            verifexist();
+            chargerLang(findLang());
+            changeText();
+            remplirDSmod();
+            remplirDSmap();
+            listBoxCamp.SelectedIndex = 0;
+            cbMode.SelectedIndex = 0;
+            tbPara.Text = boozPara();
+        }
+
         #region internationalisation
 
         //fonction qui change la valeur lang= du fichier config.txt
@@ -51,6 +69,33 @@ namespace L4D2_lan
                 catch (Exception e)
                 {
                     MessageBox.Show(e.Message);
+                }
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(e.Message);
+            }
+        }
+        //fonction qui lit la valeur lang= du fichier config.txt
+        private string findLang()
+        {
+            foreach (string s in File.ReadAllLines(chemin + ficlang))
+            {
+                if (s.StartsWith("lang="))
+                    return s.Substring(5);
+            }
+            return "";
+        }
+        //fonction qui charge les textes du fichier lang\<langue>.txt, une ligne numero=texte
+        private void chargerLang(string l)
+        {
+            try
+            {
+                foreach (string s in File.ReadAllLines(chemin + "lang\\" + l + ".txt"))
+                {
+                    int i = s.IndexOf('=');
+                    if (i > 0)
+                        tab[int.Parse(s.Substring(0, i))] = s.Substring(i + 1);
                 }
             }
             catch (Exception e)
@@ -492,6 +537,98 @@ namespace L4D2_lan
                 }
             }
             catch { }
+        }
+
+        //choix de la campagne
+        private void listBoxCamp_SelectedIndexChanged(object sender, System.EventArgs e)
+        {
+            changerPic();
+            verifmode();
+            changerPicMap();
+        }
+        //choix d'une mutation ou d'une mutation custom
+        private void cbMut_SelectedIndexChanged(object sender, System.EventArgs e)
+        {
+            verifmode();
+            changerPicMap();
+        }
+        //choix de la map
+        private void listBoxMap_SelectedIndexChanged(object sender, System.EventArgs e)
+        {
+            changerPicMap();
+        }
+        /// <summary>
+        /// cbMut seulement pour les mutations, comboBoxMutC seulement pour les mutations custom
+        /// </summary>
+        private void verifmut()
+        {
+            cbMut.Enabled = cbMode.SelectedIndex == 7;
+            comboBoxMutC.Enabled = cbMode.SelectedIndex == 8;
+        }
+        /// <summary>
+        /// la ligne du mode choisi, ou de la mutation choisie pour les modes 7 et 8
+        /// </summary>
+        private System.Data.DataRow ligneMode()
+        {
+            switch (cbMode.SelectedIndex)
+            {
+                case 7: return dataSet1.Tables["mutation"].Rows[cbMut.SelectedIndex];
+                case 8: return dataSet1.Tables["mutationcustom"].Rows[comboBoxMutC.SelectedIndex];
+                default: return dataSet1.Tables["mode"].Rows[cbMode.SelectedIndex];
+            }
+        }
+        /// <summary>
+        /// remplir listBoxMap avec les maps de la campagne pour le mode choisi
+        /// </summary>
+        private void verifmode()
+        {
+            //numero de la campagne dans l'ordre de changerPic
+            int[] numcamp = { 1, 6, 2, 3, 4, 5, 7, 8, 13, 9, 10, 11, 12 };
+            listBoxMap.DataSource = null;
+            if (listBoxCamp.SelectedIndex < 0 || cbMode.SelectedIndex < 0)
+                return;
+            string mod = ligneMode()["mod"].ToString();
+            string table = "mapc" + numcamp[listBoxCamp.SelectedIndex];
+            if (mod.Contains("c"))
+                table += "c";
+            else if (mod.Contains("s"))
+                table += "s";
+            if (dataSet1.Tables.Contains(table))
+            {
+                listBoxMap.DisplayMember = "name";
+                listBoxMap.DataSource = dataSet1.Tables[table];
+            }
+        }
+        /// <summary>
+        /// changer l'image de la map choisie
+        /// </summary>
+        private void changerPicMap()
+        {
+            pictureBox2.Image = null;
+            switch (listBoxCamp.SelectedIndex)
+            {
+                case 6: changePicSacrifice(); break;
+                case 7: changePicNoMercy(); break;
+            }
+        }
+        /// <summary>
+        /// lancer le jeu, lan = valeur de sv_lan
+        /// </summary>
+        /// <param name="lan"></param>
+        private void go(int lan)
+        {
+            try
+            {
+                string[] dif = { "Easy", "Normal", "Hard", "Impossible" };
+                RadioButton[] rb = { radioButton1, radioButton2, radioButton3, radioButton4 };
+                writePara(tbPara.Text);
+                autoexec(((System.Data.DataRowView)listBoxMap.SelectedItem)["map"].ToString(), ligneMode()[0].ToString(), dif[Array.FindIndex(rb, r => r.Checked)]);
+                System.Diagnostics.Process.Start(chemin + "left4dead2.exe", boozPara() + " +sv_lan " + lan + " +hostname \"" + findHost() + "\"");
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(e.Message);
+            }
         }
 
         /// <summary>
