@@ -81,5 +81,70 @@ namespace L4D2_lan.Tests
             });
             Assert.Equal(new[] { "Left 4 Dead 2 Launcher" }, boites);
         }
+
+        [Fact]
+        public void LancementLAN()
+        {
+            string autoexec = File.ReadAllText("left4dead2_dlc1/cfg/autoexec.cfg");
+            using (Form1 f = new Form1())
+            {
+                f.Show();
+                Ctl<ListBox>(f, "listBoxCamp").SelectedIndex = 7;
+                Ctl<ComboBox>(f, "cbMode").SelectedIndex = 4;
+                Ctl<ListBox>(f, "listBoxMap").SelectedIndex = 0;
+                Ctl<RadioButton>(f, "radioButton4").Checked = true;
+                Ctl<TextBox>(f, "tbPara").Text = "-novid";
+                Ctl<Button>(f, "buttonLancerLAN").PerformClick();
+                for (int i = 0; i < 50 && !File.Exists("left4dead2.log"); i++)
+                    System.Threading.Thread.Sleep(100);
+                Assert.Equal("sv_cheats 0\nmap c8m1_apartment versus\nz_difficulty Impossible\n", File.ReadAllText("left4dead2_dlc1/cfg/launcherexec.cfg"));
+                Assert.Equal(autoexec, File.ReadAllText("left4dead2_dlc1/cfg/autoexec2.cfg"));
+                Assert.Contains("exec launcherexec.cfg", File.ReadAllText("left4dead2_dlc1/cfg/autoexec.cfg"));
+                Assert.Contains("parameter=-novid", File.ReadAllLines("config.txt"));
+                System.Threading.Thread.Sleep(200);
+                Assert.Equal("-novid +sv_lan 1 +hostname L4D2 LAN Server\n", File.ReadAllText("left4dead2.log"));
+
+                // the stand-in still runs: a second click changes nothing
+                Ctl<ComboBox>(f, "cbMode").SelectedIndex = 0;
+                Ctl<TextBox>(f, "tbPara").Text = "-other";
+                File.Delete("left4dead2.log");
+                List<string> boites = FermerBoites(() => Ctl<Button>(f, "buttonLancerLAN").PerformClick());
+                Assert.Equal(new[] { "Left 4 Dead 2 Launcher" }, boites);
+                Assert.Contains("map c8m1_apartment versus", File.ReadAllText("left4dead2_dlc1/cfg/launcherexec.cfg"));
+                Assert.Contains("parameter=-novid", File.ReadAllLines("config.txt"));
+                Assert.False(File.Exists("left4dead2.log"));
+            }
+        }
+
+        [Fact]
+        public void ChapitresSelonLeMode()
+        {
+            using (Form1 f = new Form1())
+            {
+                f.Show();
+                ListBox camp = Ctl<ListBox>(f, "listBoxCamp");
+                ComboBox mode = Ctl<ComboBox>(f, "cbMode");
+                Func<string[]> chapitres = () => Ctl<ListBox>(f, "listBoxMap").Items.Cast<System.Data.DataRowView>().Select(r => r["map"].ToString()).ToArray();
+                camp.SelectedIndex = 4;
+                mode.SelectedIndex = 2;
+                Assert.Equal(new[] { "c4m1_milltown_a", "c4m5_milltown_escape", "c4m2_sugarmill_a", "c4m3_sugarmill_b" }, chapitres());
+                mode.SelectedIndex = 3;
+                Assert.Equal(new[] { "c4m1_milltown_a", "c4m2_sugarmill_a" }, chapitres());
+                // Versus Survival ("vs"): survival maps
+                mode.SelectedIndex = 7;
+                Assert.True(Ctl<ComboBox>(f, "cbMut").Enabled);
+                Ctl<ComboBox>(f, "cbMut").SelectedIndex = 16;
+                Assert.Equal(4, chapitres().Length);
+                // custom mutation 40 ("c"): scavenge maps
+                mode.SelectedIndex = 8;
+                Assert.False(Ctl<ComboBox>(f, "cbMut").Enabled);
+                Ctl<ComboBox>(f, "comboBoxMutC").SelectedIndex = 39;
+                Assert.Equal(2, chapitres().Length);
+                // The Passing has no scavenge maps
+                camp.SelectedIndex = 1;
+                mode.SelectedIndex = 3;
+                Assert.Empty(chapitres());
+            }
+        }
     }
 }

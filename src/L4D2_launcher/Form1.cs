@@ -25,6 +25,8 @@ namespace L4D2_lan
             changeText();
             remplirDSmod();
             remplirDSmap();
+            cbMut.SelectedIndex = 0;
+            comboBoxMutC.SelectedIndex = 0;
             listBoxCamp.SelectedIndex = 0;
             cbMode.SelectedIndex = 0;
             tbPara.Text = boozPara();
