@@ -146,5 +146,40 @@ namespace L4D2_lan.Tests
                 Assert.Empty(chapitres());
             }
         }
+
+        [Fact]
+        public void ChangerLangue()
+        {
+            File.WriteAllLines("lang/Test.txt", File.ReadAllLines("lang/English.txt").Select(l => l.StartsWith("270=") ? "270=Lanceur" : l.StartsWith("1=") ? "1=Campagne" : l));
+            using (Form1 f = new Form1())
+            {
+                ComboBox langues = Ctl<ComboBox>(f, "cbLangLauncher");
+                Assert.Equal(new[] { "English", "Test" }, langues.Items.Cast<string>().OrderBy(l => l));
+                Assert.Equal("English", langues.Text);
+                typeof(Form1).GetMethod("changerLang", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { "Test" });
+            }
+            using (Form1 f = new Form1())
+            {
+                Assert.Equal("Lanceur", Ctl<TabPage>(f, "tabPage1").Text);
+                Assert.Equal("Campagne", Ctl<ComboBox>(f, "cbMode").Text);
+                Assert.Equal("Test", Ctl<ComboBox>(f, "cbLangLauncher").Text);
+            }
+        }
+
+        [Fact]
+        public void NomDuServeur()
+        {
+            string[] config = File.ReadAllLines("config.txt");
+            using (Form1 f = new Form1())
+            {
+                f.Show();
+                Ctl<TabControl>(f, "tabControl1").SelectedIndex = 1;
+                Ctl<TextBox>(f, "tbName").Text = "Mon serveur";
+                Ctl<Button>(f, "buttonName").PerformClick();
+            }
+            Assert.Equal(new[] { config[0], "hostname=Mon serveur", config[2] }, File.ReadAllLines("config.txt"));
+            using (Form1 f = new Form1())
+                Assert.Equal("Mon serveur", Ctl<TextBox>(f, "tbName").Text);
+        }
     }
 }

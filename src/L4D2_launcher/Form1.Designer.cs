@@ -44,6 +44,7 @@ namespace L4D2_lan
             this.label7 = new System.Windows.Forms.Label();
             this.buttonRej = new System.Windows.Forms.Button();
             this.label8 = new System.Windows.Forms.Label();
+            this.tbName = new System.Windows.Forms.TextBox();
             this.buttonName = new System.Windows.Forms.Button();
             this.cbLangLauncher = new System.Windows.Forms.ComboBox();
             this.buttonChangeLang = new System.Windows.Forms.Button();
@@ -156,6 +157,7 @@ namespace L4D2_lan
             this.tabPage2.Controls.Add(this.label7);
             this.tabPage2.Controls.Add(this.buttonRej);
             this.tabPage2.Controls.Add(this.label8);
+            this.tabPage2.Controls.Add(this.tbName);
             this.tabPage2.Controls.Add(this.buttonName);
             this.tabPage2.Controls.Add(this.cbLangLauncher);
             this.tabPage2.Controls.Add(this.buttonChangeLang);
@@ -276,8 +278,12 @@ namespace L4D2_lan
             this.label8.AutoSize = true;
             this.label8.Location = new System.Drawing.Point(8, 120);
             this.label8.Name = "label8";
+            this.tbName.Location = new System.Drawing.Point(8, 138);
+            this.tbName.Size = new System.Drawing.Size(250, 20);
+            this.tbName.Name = "tbName";
             this.buttonName.Location = new System.Drawing.Point(266, 136);
             this.buttonName.Size = new System.Drawing.Size(150, 25);
+            this.buttonName.Click += new System.EventHandler(this.buttonName_Click);
             this.buttonName.Name = "buttonName";
             this.cbLangLauncher.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbLangLauncher.Location = new System.Drawing.Point(8, 180);
@@ -393,6 +399,7 @@ namespace L4D2_lan
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.Button buttonRej;
         private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.TextBox tbName;
         private System.Windows.Forms.Button buttonName;
         private System.Windows.Forms.ComboBox cbLangLauncher;
         private System.Windows.Forms.Button buttonChangeLang;

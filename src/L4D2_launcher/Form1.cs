@@ -30,6 +30,12 @@ namespace L4D2_lan
             listBoxCamp.SelectedIndex = 0;
             cbMode.SelectedIndex = 0;
             tbPara.Text = boozPara();
+            tbName.Text = findHost();
+            foreach (string f in Directory.GetFiles(chemin + "lang", "*.txt"))
+            {
+                cbLangLauncher.Items.Add(Path.GetFileNameWithoutExtension(f));
+            }
+            cbLangLauncher.SelectedItem = findLang();
         }
 
         #region internationalisation
@@ -219,6 +225,11 @@ namespace L4D2_lan
             {
                 MessageBox.Show(e.Message);
             }
+        }
+        //bouton change le nom du serveur
+        private void buttonName_Click(object sender, System.EventArgs e)
+        {
+            writeHost(tbName.Text);
         }
         /// <summary>
         /// modifier les parametres avancée
