@@ -95,10 +95,10 @@ namespace L4D2_lan {
       dataSet1.Tables["mapc8c"].Rows.Add("c8m1_apartment", tab[199]);
       dataSet1.Tables["mapc8c"].Rows.Add("c8m5_rooftop", tab[203]);
       dataSet1.Tables["mapc9"].Rows.Add("c9m1_alleys", "The Alleys");
-      dataSet1.Tables["mapc9"].Rows.Add("c9m2_lots", "The Trucnk Depot Finale");
-      dataSet1.Tables["mapc10"].Rows.Add("c10m1_caves", "The Trunpike");
+      dataSet1.Tables["mapc9"].Rows.Add("c9m2_lots", "The Truck Depot Finale");
+      dataSet1.Tables["mapc10"].Rows.Add("c10m1_caves", "The Turnpike");
       dataSet1.Tables["mapc10"].Rows.Add("c10m2_drainage", "The Drains");
-      dataSet1.Tables["mapc10"].Rows.Add("c10m3_ranchhouse", "The Chruch");
+      dataSet1.Tables["mapc10"].Rows.Add("c10m3_ranchhouse", "The Church");
       dataSet1.Tables["mapc10"].Rows.Add("c10m4_mainstreet", "The Town");
       dataSet1.Tables["mapc10"].Rows.Add("c10m5_houseboat", "Boat House Finale");
       dataSet1.Tables["mapc11"].Rows.Add("c11m1_greenhouse", "The Greenhouse");
