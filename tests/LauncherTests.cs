@@ -14,6 +14,9 @@ namespace L4D2_lan.Tests
     public class LauncherTests : IDisposable
     {
         private readonly string jeu = Path.Combine(Path.GetTempPath(), "l4d2-" + Guid.NewGuid().ToString("N"));
+        // captions of the message boxes the launcher showed; a timer closes each one
+        private readonly List<string> boites = new List<string>();
+        private readonly Timer timer = new Timer { Interval = 100 };
 
         public LauncherTests()
         {
@@ -25,26 +28,6 @@ namespace L4D2_lan.Tests
             script.WaitForExit();
             Assert.Equal(0, script.ExitCode);
             Directory.SetCurrentDirectory(jeu);
-        }
-
-        public void Dispose()
-        {
-            foreach (Process p in Process.GetProcessesByName("left4dead2"))
-                p.Kill();
-            Directory.SetCurrentDirectory(Path.GetTempPath());
-            Directory.Delete(jeu, true);
-        }
-
-        private static T Ctl<T>(Form f, string nom) where T : Control
-        {
-            return (T)f.Controls.Find(nom, true)[0];
-        }
-
-        // runs action and closes each message box it shows; returns their captions
-        private static List<string> FermerBoites(Action action)
-        {
-            List<string> boites = new List<string>();
-            Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !(f is Form1)).ToList())
@@ -54,9 +37,20 @@ namespace L4D2_lan.Tests
                 }
             };
             timer.Start();
-            action();
+        }
+
+        public void Dispose()
+        {
             timer.Dispose();
-            return boites;
+            foreach (Process p in Process.GetProcessesByName("left4dead2"))
+                p.Kill();
+            Directory.SetCurrentDirectory(Path.GetTempPath());
+            Directory.Delete(jeu, true);
+        }
+
+        private static T Ctl<T>(Form f, string nom) where T : Control
+        {
+            return (T)f.Controls.Find(nom, true)[0];
         }
 
         [Fact]
@@ -73,12 +67,10 @@ namespace L4D2_lan.Tests
                 Assert.Equal("Custom mutations", Ctl<ComboBox>(f, "cbMode").GetItemText(Ctl<ComboBox>(f, "cbMode").Items[8]));
                 Assert.NotNull(Ctl<PictureBox>(f, "pictureBox1").Image);
             }
+            Assert.Empty(boites);
             File.Delete("left4dead2/addons/mutationmod.vpk");
-            List<string> boites = FermerBoites(() =>
-            {
-                using (Form1 f = new Form1())
-                    Assert.Equal(7, Ctl<ComboBox>(f, "cbMode").Items.Count);
-            });
+            using (Form1 f = new Form1())
+                Assert.Equal(7, Ctl<ComboBox>(f, "cbMode").Items.Count);
             Assert.Equal(new[] { "Left 4 Dead 2 Launcher" }, boites);
         }
 
@@ -103,12 +95,13 @@ namespace L4D2_lan.Tests
                 Assert.Contains("parameter=-novid", File.ReadAllLines("config.txt"));
                 System.Threading.Thread.Sleep(200);
                 Assert.Equal("-novid +sv_lan 1 +hostname L4D2 LAN Server\n", File.ReadAllText("left4dead2.log"));
+                Assert.Empty(boites);
 
                 // the stand-in still runs: a second click changes nothing
                 Ctl<ComboBox>(f, "cbMode").SelectedIndex = 0;
                 Ctl<TextBox>(f, "tbPara").Text = "-other";
                 File.Delete("left4dead2.log");
-                List<string> boites = FermerBoites(() => Ctl<Button>(f, "buttonLancerLAN").PerformClick());
+                Ctl<Button>(f, "buttonLancerLAN").PerformClick();
                 Assert.Equal(new[] { "Left 4 Dead 2 Launcher" }, boites);
                 Assert.Contains("map c8m1_apartment versus", File.ReadAllText("left4dead2_dlc1/cfg/launcherexec.cfg"));
                 Assert.Contains("parameter=-novid", File.ReadAllLines("config.txt"));
@@ -145,6 +138,7 @@ namespace L4D2_lan.Tests
                 mode.SelectedIndex = 3;
                 Assert.Empty(chapitres());
             }
+            Assert.Empty(boites);
         }
 
         [Fact]
@@ -164,6 +158,7 @@ namespace L4D2_lan.Tests
                 Assert.Equal("Campagne", Ctl<ComboBox>(f, "cbMode").Text);
                 Assert.Equal("Test", Ctl<ComboBox>(f, "cbLangLauncher").Text);
             }
+            Assert.Empty(boites);
         }
 
         [Fact]
@@ -180,6 +175,7 @@ namespace L4D2_lan.Tests
             Assert.Equal(new[] { config[0], "hostname=Mon serveur", config[2] }, File.ReadAllLines("config.txt"));
             using (Form1 f = new Form1())
                 Assert.Equal("Mon serveur", Ctl<TextBox>(f, "tbName").Text);
+            Assert.Empty(boites);
         }
     }
 }
