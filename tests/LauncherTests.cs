@@ -106,6 +106,14 @@ namespace L4D2_lan.Tests
                 Assert.Contains("map c8m1_apartment versus", File.ReadAllText("left4dead2_dlc1/cfg/launcherexec.cfg"));
                 Assert.Contains("parameter=-novid", File.ReadAllLines("config.txt"));
                 Assert.False(File.Exists("left4dead2.log"));
+
+                // once the game has ended, launching again keeps the player's own autoexec in the backup
+                foreach (Process p in Process.GetProcessesByName("left4dead2"))
+                    p.Kill();
+                System.Threading.Thread.Sleep(200);
+                Ctl<Button>(f, "buttonLancerLAN").PerformClick();
+                Assert.Contains("map c8m1_apartment coop", File.ReadAllText("left4dead2_dlc1/cfg/launcherexec.cfg"));
+                Assert.Equal(autoexec, File.ReadAllText("left4dead2_dlc1/cfg/autoexec2.cfg"));
             }
         }
 

@@ -661,7 +661,9 @@ namespace L4D2_lan
                 StreamWriter sw = new StreamWriter(cfg);
                 sw.WriteLine("sv_cheats 0\nmap " + map + " " + mod + "\nz_difficulty " + dif);
                 sw.Close();
-                File.Copy("left4dead2_dlc1/cfg/autoexec.cfg", "left4dead2_dlc1/cfg/autoexec2.cfg", true);
+                //sauvegarder l'autoexec du joueur, pas celui déjà écrit par le launcher
+                if (!File.ReadAllText("left4dead2_dlc1/cfg/autoexec.cfg").Contains("exec launcherexec.cfg"))
+                    File.Copy("left4dead2_dlc1/cfg/autoexec.cfg", "left4dead2_dlc1/cfg/autoexec2.cfg", true);
                 StreamWriter sw2 = new StreamWriter("left4dead2_dlc1/cfg/autoexec.cfg");
                 sw2.WriteLine("\nbind \"`\" \"toggleconsole\"\nexec launcherexec.cfg");
                 sw2.Close();
