@@ -153,6 +153,8 @@ namespace L4D2_lan.Tests
         public void ChangerLangue()
         {
             File.WriteAllLines("lang/Test.txt", File.ReadAllLines("lang/English.txt").Select(l => l.StartsWith("270=") ? "270=Lanceur" : l.StartsWith("1=") ? "1=Campagne" : l));
+            // a launch parameter that holds "lang" stays when the language changes
+            File.WriteAllLines("config.txt", File.ReadAllLines("config.txt").Select(l => l.StartsWith("parameter=") ? "parameter=-language french" : l));
             using (Form1 f = new Form1())
             {
                 ComboBox langues = Ctl<ComboBox>(f, "cbLangLauncher");
@@ -165,6 +167,7 @@ namespace L4D2_lan.Tests
                 Assert.Equal("Lanceur", Ctl<TabPage>(f, "tabPage1").Text);
                 Assert.Equal("Campagne", Ctl<ComboBox>(f, "cbMode").Text);
                 Assert.Equal("Test", Ctl<ComboBox>(f, "cbLangLauncher").Text);
+                Assert.Equal("-language french", Ctl<TextBox>(f, "tbPara").Text);
             }
             Assert.Empty(boites);
         }

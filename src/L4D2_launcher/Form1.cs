@@ -61,7 +61,7 @@ namespace L4D2_lan
                     StreamWriter sw = new StreamWriter(chemin + ficlang);
                     while (fic[num] != null)
                     {
-                        if (fic[num].Contains("lang"))
+                        if (fic[num].StartsWith("lang="))
                         {
                             sw.WriteLine("lang=" + l);
                         }
