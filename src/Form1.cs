@@ -14,7 +14,7 @@ namespace L4D2_lan
     {
         //dossier du jeu, fichier config et textes de la langue
         private string chemin;
-        private string ficlang = "config.txt";
+        private string ficconfig = "config.txt";
         private string[] tab = new string[540];
 
         public Form1()
@@ -29,7 +29,7 @@ namespace L4D2_lan
             comboBoxMutC.SelectedIndex = 0;
             listBoxCamp.SelectedIndex = 0;
             cbMode.SelectedIndex = 0;
-            tbPara.Text = boozPara();
+            tbPara.Text = findPara();
             tbName.Text = findHost();
             foreach (string f in Directory.GetFiles(chemin + "lang", "*.txt"))
             {
@@ -45,7 +45,7 @@ namespace L4D2_lan
         {
             try
             {
-                StreamReader sr = new StreamReader(chemin + ficlang);
+                StreamReader sr = new StreamReader(chemin + ficconfig);
                 string s = sr.ReadLine();
                 string[] fic = new string[10]; int num = 0;
                 while (s != null)
@@ -58,7 +58,7 @@ namespace L4D2_lan
                 num = 0;
                 try
                 {
-                    StreamWriter sw = new StreamWriter(chemin + ficlang);
+                    StreamWriter sw = new StreamWriter(chemin + ficconfig);
                     while (fic[num] != null)
                     {
                         if (fic[num].StartsWith("lang="))
@@ -87,7 +87,7 @@ namespace L4D2_lan
         //fonction qui lit la valeur lang= du fichier config.txt
         private string findLang()
         {
-            foreach (string s in File.ReadAllLines(chemin + ficlang))
+            foreach (string s in File.ReadAllLines(chemin + ficconfig))
             {
                 if (s.StartsWith("lang="))
                     return s.Substring(5);
@@ -187,7 +187,7 @@ namespace L4D2_lan
         {
             try
             {
-                StreamReader sr = new StreamReader(chemin + ficlang);
+                StreamReader sr = new StreamReader(chemin + ficconfig);
                 string s2 = sr.ReadLine();
                 string[] fic = new string[10]; int num = 0;
                 while (s2 != null)
@@ -200,7 +200,7 @@ namespace L4D2_lan
                 num = 0;
                 try
                 {
-                    StreamWriter sw = new StreamWriter(chemin + ficlang);
+                    StreamWriter sw = new StreamWriter(chemin + ficconfig);
                     while (fic[num] != null)
                     {
                         if (fic[num].Contains("hostname"))
@@ -239,7 +239,7 @@ namespace L4D2_lan
         {
             try
             {
-                StreamReader sr = new StreamReader(chemin + ficlang);
+                StreamReader sr = new StreamReader(chemin + ficconfig);
                 string s2 = sr.ReadLine();
                 string[] fic = new string[10]; int num = 0;
                 while (s2 != null)
@@ -252,7 +252,7 @@ namespace L4D2_lan
                 num = 0;
                 try
                 {
-                    StreamWriter sw = new StreamWriter(chemin + ficlang);
+                    StreamWriter sw = new StreamWriter(chemin + ficconfig);
                     while (fic[num] != null)
                     {
                         if (fic[num].Contains("parameter"))
@@ -287,7 +287,7 @@ namespace L4D2_lan
             string hostname = "";
             try
             {
-                StreamReader sr = new StreamReader(chemin + ficlang);
+                StreamReader sr = new StreamReader(chemin + ficconfig);
                 string s = sr.ReadLine();
                 while (s != null)
                 {
@@ -311,29 +311,29 @@ namespace L4D2_lan
         /// trouver les parametres de l'utilisateur
         /// </summary>
         /// <returns></returns>
-        private string boozPara()
+        private string findPara()
         {
-            string booz = "";
+            string para = "";
             try
             {
-                StreamReader sr = new StreamReader(chemin + ficlang);
+                StreamReader sr = new StreamReader(chemin + ficconfig);
                 string s = sr.ReadLine();
                 while (s != null)
                 {
                     if (s.Contains("parameter"))
                     {
                         string[] split = s.Split('=');
-                        booz = split[1];
+                        para = split[1];
                     }
                     s = sr.ReadLine();
                 }
                 sr.Close();
-                return booz;
+                return para;
             }
             catch (Exception e)
             {
                 MessageBox.Show(e.Message);
-                return booz;
+                return para;
             }
         }
         #endregion
@@ -636,7 +636,7 @@ namespace L4D2_lan
                 RadioButton[] rb = { radioButton1, radioButton2, radioButton3, radioButton4 };
                 writePara(tbPara.Text);
                 autoexec(((System.Data.DataRowView)listBoxMap.SelectedItem)["map"].ToString(), ligneMode()[0].ToString(), dif[Array.FindIndex(rb, r => r.Checked)]);
-                System.Diagnostics.Process.Start(chemin + "left4dead2.exe", boozPara() + " +sv_lan " + lan + " +hostname \"" + findHost() + "\"");
+                System.Diagnostics.Process.Start(chemin + "left4dead2.exe", findPara() + " +sv_lan " + lan + " +hostname \"" + findHost() + "\"");
             }
             catch (Exception e)
             {
