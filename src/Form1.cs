@@ -344,13 +344,13 @@ namespace L4D2_lan
         /// </summary>
         private void changePicSacrifice()
         {
-            int num = cbMode.SelectedIndex;
-            int num2 = cbMut.SelectedIndex;
-            int num3 = comboBoxMutC.SelectedIndex;
-            switch (num)
+            int mode = cbMode.SelectedIndex;
+            int mut = cbMut.SelectedIndex;
+            int mutc = comboBoxMutC.SelectedIndex;
+            switch (mode)
             {
                 case 7:
-                    if (dataSet1.Tables["mutation"].Rows[num2]["mod"].ToString().Contains("c"))
+                    if (dataSet1.Tables["mutation"].Rows[mut]["mod"].ToString().Contains("c"))
                     {
                         switch (listBoxMap.SelectedIndex)
                         {
@@ -358,7 +358,7 @@ namespace L4D2_lan
                             case 1: pictureBox2.Image = imageList2.Images["Barge.jpg"]; break;
                         }
                     }
-                    else if (dataSet1.Tables["mutation"].Rows[num2]["mod"].ToString().Contains("s"))
+                    else if (dataSet1.Tables["mutation"].Rows[mut]["mod"].ToString().Contains("s"))
                     {
                         switch (listBoxMap.SelectedIndex)
                         {
@@ -377,7 +377,7 @@ namespace L4D2_lan
                     }
                     break;
                 case 8:
-                    if (dataSet1.Tables["mutationcustom"].Rows[num3]["mod"].ToString().Contains("c"))
+                    if (dataSet1.Tables["mutationcustom"].Rows[mutc]["mod"].ToString().Contains("c"))
                     {
                         switch (listBoxMap.SelectedIndex)
                         {
@@ -385,7 +385,7 @@ namespace L4D2_lan
                             case 1: pictureBox2.Image = imageList2.Images["Barge.jpg"]; break;
                         }
                     }
-                    else if (dataSet1.Tables["mutationcustom"].Rows[num3]["mod"].ToString().Contains("s"))
+                    else if (dataSet1.Tables["mutationcustom"].Rows[mutc]["mod"].ToString().Contains("s"))
                     {
                         switch (listBoxMap.SelectedIndex)
                         {
@@ -404,7 +404,7 @@ namespace L4D2_lan
                     }
                     break;
                 default:
-                    if (dataSet1.Tables["mode"].Rows[num]["mod"].ToString().Contains("c"))
+                    if (dataSet1.Tables["mode"].Rows[mode]["mod"].ToString().Contains("c"))
                     {
                         switch (listBoxMap.SelectedIndex)
                         {
@@ -412,7 +412,7 @@ namespace L4D2_lan
                             case 1: pictureBox2.Image = imageList2.Images["Barge.jpg"]; break;
                         }
                     }
-                    else if (dataSet1.Tables["mode"].Rows[num]["mod"].ToString().Contains("s"))
+                    else if (dataSet1.Tables["mode"].Rows[mode]["mod"].ToString().Contains("s"))
                     {
                         switch (listBoxMap.SelectedIndex)
                         {
@@ -437,13 +437,13 @@ namespace L4D2_lan
         /// </summary>
         private void changePicNoMercy()
         {
-            int num = cbMode.SelectedIndex;
-            int num2 = cbMut.SelectedIndex;
-            int num3 = comboBoxMutC.SelectedIndex;
-            switch (num)
+            int mode = cbMode.SelectedIndex;
+            int mut = cbMut.SelectedIndex;
+            int mutc = comboBoxMutC.SelectedIndex;
+            switch (mode)
             {
                 case 7:
-                    if (dataSet1.Tables["mutation"].Rows[num2]["mod"].ToString().Contains("c"))
+                    if (dataSet1.Tables["mutation"].Rows[mut]["mod"].ToString().Contains("c"))
                     {
                         switch (listBoxMap.SelectedIndex)
                         {
@@ -451,7 +451,7 @@ namespace L4D2_lan
                             case 1: pictureBox2.Image = imageList2.Images["Rooftop.jpg"]; break;
                         }
                     }
-                    else if (dataSet1.Tables["mutation"].Rows[num2]["mod"].ToString().Contains("s"))
+                    else if (dataSet1.Tables["mutation"].Rows[mut]["mod"].ToString().Contains("s"))
                     {
                         switch (listBoxMap.SelectedIndex)
                         {
@@ -472,7 +472,7 @@ namespace L4D2_lan
                     }
                     break;
                 case 8:
-                    if (dataSet1.Tables["mutationcustom"].Rows[num3]["mod"].ToString().Contains("c"))
+                    if (dataSet1.Tables["mutationcustom"].Rows[mutc]["mod"].ToString().Contains("c"))
                     {
                         switch (listBoxMap.SelectedIndex)
                         {
@@ -480,7 +480,7 @@ namespace L4D2_lan
                             case 1: pictureBox2.Image = imageList2.Images["Rooftop.jpg"]; break;
                         }
                     }
-                    else if (dataSet1.Tables["mutationcustom"].Rows[num3]["mod"].ToString().Contains("s"))
+                    else if (dataSet1.Tables["mutationcustom"].Rows[mutc]["mod"].ToString().Contains("s"))
                     {
                         switch (listBoxMap.SelectedIndex)
                         {
@@ -501,7 +501,7 @@ namespace L4D2_lan
                     }
                     break;
                 default:
-                    if (dataSet1.Tables["mode"].Rows[num]["mod"].ToString().Contains("c"))
+                    if (dataSet1.Tables["mode"].Rows[mode]["mod"].ToString().Contains("c"))
                     {
                         switch (listBoxMap.SelectedIndex)
                         {
@@ -509,7 +509,7 @@ namespace L4D2_lan
                             case 1: pictureBox2.Image = imageList2.Images["Rooftop.jpg"]; break;
                         }
                     }
-                    else if (dataSet1.Tables["mode"].Rows[num]["mod"].ToString().Contains("s"))
+                    else if (dataSet1.Tables["mode"].Rows[mode]["mod"].ToString().Contains("s"))
                     {
                         switch (listBoxMap.SelectedIndex)
                         {
